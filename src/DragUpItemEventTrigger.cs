@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
 
-public class DragUpItemEventTrigger : MonoBehaviour, IEndDragHandler, IBeginDragHandler
+public class DragUpItemEventTrigger : MonoBehaviour, IEndDragHandler, IBeginDragHandler, IDragHandler
 {
     /// <summary>
     /// Each callback gets the object this trigger sits on plus the raw event data, so one handler
@@ -30,7 +30,7 @@ public class DragUpItemEventTrigger : MonoBehaviour, IEndDragHandler, IBeginDrag
         }
     }
     /// <summary>
-    /// Begin and end of a drag reach this class through the interfaces it declares.
+    /// Begin, drag and end of a drag reach this class through the interfaces it declares.
     /// </summary>
     public void OnBeginDrag(PointerEventData eventData)
     {

@@ -30,21 +30,16 @@ public class EventTriggerListener : EventTrigger
     public DragDelegate onDrag;
     public DragDelegate onDragEnd;
     /// <summary>
-    /// Static, so it is shared by all listeners and hides the inherited gameObject; every callback
-    /// passes whatever Get was last given.
-    /// </summary>
-    static GameObject gameObject;
-    /// <summary>
     /// Checked first in every handler; false mutes all delegates without unsubscribing them.
     /// </summary>
     public bool isEnabled = true;
-    private static EventTriggerListener etl;
 
     public static EventTriggerListener Get(GameObject go)
     {
-        gameObject = go;
-
-        return etl;
+        EventTriggerListener listener = go.GetComponent<EventTriggerListener>();
+        if (listener == null)
+            listener = go.AddComponent<EventTriggerListener>();
+        return listener;
     }
 
     /// <summary>

@@ -29,6 +29,18 @@ public partial class ResourcesManager : MonoBehaviour
     }
     private Dictionary<string, Object> Cache = new Dictionary<string, Object>();
 
+    /// <summary>
+    /// Loads from Resources once and keeps the result in Cache, as PrefabManager.Load does.
+    /// </summary>
+    public T Load<T>(string path) where T : Object
+    {
+        if (!Cache.ContainsKey(path))
+        {
+            Cache[path] = Resources.Load<T>(path);
+        }
+        return Cache[path] as T;
+    }
+
     public Sprite LoadSprite(string path)
     {
         GameObject obj = Load<GameObject>(path);
@@ -112,7 +124,7 @@ public partial class ResourcesManager : MonoBehaviour
     }
     public void ClearCache()
     {
-        foreach (string key in Cache.Keys)
+        foreach (string key in new List<string>(Cache.Keys))
         {
             Cache[key] = null;
             Cache.Remove(key);

@@ -30,6 +30,7 @@ public class ThreadComponent : MonoBehaviour
     public void Start()
     {
         IsOver = false;
+        thread = new Thread(Cal);
         thread.Start();
     }
     public void Cal()

@@ -86,11 +86,11 @@ public class TouchUtils : MonoBehaviour
             float moveY = Input.GetAxis("Vertical");
             if (Mathf.Abs(moveX) > 0 || Mathf.Abs(moveY) > 0)
             {
-                // Assigned, not added: x and y hold this frame's step, e.g. axis 1 × 250 × 0.02 s
-                // = 5.
-                x = moveX * xSpeed * Time.deltaTime;
-                y = moveY * ySpeed * Time.deltaTime;
+                // Each frame adds its step to the angles, e.g. axis 1 × 250 × 0.02 s = 5.
+                x += moveX * xSpeed * Time.deltaTime;
+                y += moveY * ySpeed * Time.deltaTime;
                 isMoving = true;
+                isRota = true;
             }
             // Each wheel frame changes distance by dis; the result is clamped to
             // minDistance..maxDistance only in LateUpdate when OpenZoom is on.
@@ -124,9 +124,10 @@ public class TouchUtils : MonoBehaviour
                 {
                     //此处DeltaPosition用法
                     touchDeltaPosition = Input.GetTouch(0).deltaPosition;
-                    x = Input.GetAxis("Mouse X") * xSpeed * Time.deltaTime;
-                    y = Input.GetAxis("Mouse Y") * ySpeed * Time.deltaTime;
+                    x += Input.GetAxis("Mouse X") * xSpeed * Time.deltaTime;
+                    y += Input.GetAxis("Mouse Y") * ySpeed * Time.deltaTime;
                     isMoving = true;
+                    isRota = true;
                 }
             }
             if (Input.touchCount > 1)
@@ -196,14 +197,14 @@ public class TouchUtils : MonoBehaviour
         //------旋转逻辑------
         if (OpenRota && isRota)
         {
-            ClampAngle(y, yMinLimit, yMaxLimit);
+            y = ClampAngle(y, yMinLimit, yMaxLimit);
             Quaternion rotation = Quaternion.Euler(y, x, 0);
-            // The offset is distance units along -Z, rotated and added to the target position;
+            // The camera sits distance units along -Z, rotated, from the target position;
             // distance 5 gives (0,0,-5) before rotation.
             tmp.Set(0, 0, -1 * distance);
             Vector3 position = rotation * tmp + target.transform.position;
-            target.transform.rotation = rotation;
-            target.transform.position = position;
+            transform.rotation = rotation;
+            transform.position = position;
             isRota = false;
             if (rotaEvent != null)
             {

@@ -6,6 +6,7 @@ public class UIDepth : MonoBehaviour
     //每次启用的时候调用
     void OnEnable()
     {
+        InitOrderInLayer(orderInLayer);
     }
 
     /// <summary>
@@ -18,7 +19,10 @@ public class UIDepth : MonoBehaviour
     //获取所有子对象中的Render
     public void GetAllChildRenderer(Transform parent, int orderInLayer)
     {
-
+        foreach (Renderer renderer in parent.GetComponentsInChildren<Renderer>())
+        {
+            renderer.sortingOrder = orderInLayer;
+        }
     }
 
 }

@@ -1,0 +1,7 @@
+namespace ETModel
+{
+    public class GlobalProto
+    {
+        public string Address;
+    }
+}
