@@ -31,7 +31,7 @@ namespace UnityEngine
             {
                 operation.Finish();
             }
-            List<MonoBehaviour> behaviours = objects.SelectMany(o => o.components).OfType<MonoBehaviour>().Where(b => b.enabled).ToList();
+            List<MonoBehaviour> behaviours = LiveBehaviours().Where(b => b.enabled).ToList();
             foreach (MonoBehaviour behaviour in behaviours.Where(b => !b.started))
             {
                 behaviour.started = true;
@@ -116,10 +116,15 @@ namespace UnityEngine
 
         static void Broadcast(string message, params object[] args)
         {
-            foreach (MonoBehaviour behaviour in objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList())
+            foreach (MonoBehaviour behaviour in LiveBehaviours().ToList())
             {
                 Send(behaviour, message, args);
             }
+        }
+
+        static IEnumerable<MonoBehaviour> LiveBehaviours()
+        {
+            return objects.SelectMany(o => o.components).OfType<MonoBehaviour>();
         }
 
         internal static void Wake(Component component)
