@@ -34,7 +34,7 @@ namespace ETModel
             AssetBundle bundle;
             if (!bundles.TryGetValue(bundleName, out bundle))
             {
-                throw new Exception("not found bundle: " + bundleName);
+                throw new Exception("bundle was never loaded: " + bundleName);
             }
             return bundle.LoadAsset(assetName);
         }

@@ -6,7 +6,7 @@ namespace ETModel
     {
         public int Error { get; private set; }
 
-        public RpcException(int error, string rpcStack) : base("Rpc error: " + error + "\r\n" + rpcStack)
+        public RpcException(int error, string rpcStack) : base("remote call failed with code " + error + "\r\n" + rpcStack)
         {
             Error = error;
         }

@@ -116,7 +116,7 @@ namespace UnityEngine
         {
             if (!File.Exists(path))
             {
-                Debug.LogError("Unable to open archive file: " + path);
+                Debug.LogError("No bundle file at " + path);
                 return null;
             }
             AssetBundle bundle = new AssetBundle { name = Path.GetFileName(path) };

@@ -3,7 +3,7 @@ namespace ILRuntime.Runtime.Generated
     public class CLRBindings
     {
         /// <summary>
-        /// Initialize the CLR binding, please invoke this AFTER CLR Redirection registration
+        /// Registers the method redirections and field accessors of every binding class in this folder with the given AppDomain
         /// </summary>
         public static void Initialize(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
