@@ -115,8 +115,11 @@ public partial class ResourcesManager : MonoBehaviour
         }
         if (completeAction != null)
         {
-            completeAction(www.assetBundle.LoadAsset(path, typeof(T)) as T);
+            // The bundle holds its asset under the bundle's file name without extension.
+            completeAction(www.assetBundle.LoadAsset(System.IO.Path.GetFileNameWithoutExtension(path), typeof(T)) as T);
+            www.assetBundle.Unload(false);
         }
+        www.Dispose();
     }
     public void WWWLoadAsyn<T>(string path, Action<float> progressAction, Action<T> completeAction) where T : Object
     {

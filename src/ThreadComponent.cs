@@ -19,7 +19,7 @@ public class ThreadComponent : MonoBehaviour
         {
             if (instance == null)
             {
-                instance = new ThreadComponent();
+                instance = this;
                 //创建线程对象
                 thread = new Thread(Cal);
             }
@@ -37,7 +37,5 @@ public class ThreadComponent : MonoBehaviour
     {
         Debug.Log("线程结束");
         IsOver = true;
-        //终止线程
-        thread.Abort();
     }
 }

@@ -92,11 +92,11 @@ public class TouchUtils : MonoBehaviour
                 isMoving = true;
                 isRota = true;
             }
-            // Each wheel frame changes distance by dis; the result is clamped to
-            // minDistance..maxDistance only in LateUpdate when OpenZoom is on.
+            // Each wheel frame changes distance by dis until it passes a limit; the result is
+            // clamped to minDistance..maxDistance only in LateUpdate when OpenZoom is on.
             if (Input.GetAxis("Mouse ScrollWheel") > 0)
             {
-                if (distance >= minDistance)
+                if (distance <= maxDistance)
                 {
                     distance += dis;
                 }
@@ -104,7 +104,7 @@ public class TouchUtils : MonoBehaviour
             }
             if (Input.GetAxis("Mouse ScrollWheel") < 0)
             {
-                if (distance <= maxDistance)
+                if (distance >= minDistance)
                 {
                     distance -= dis;
                 }
@@ -132,6 +132,12 @@ public class TouchUtils : MonoBehaviour
             }
             if (Input.touchCount > 1)
             {
+                // A new pinch measures from where its fingers land, not from an earlier pinch.
+                if (Input.GetTouch(0).phase == TouchPhase.Began || Input.GetTouch(1).phase == TouchPhase.Began)
+                {
+                    oldPosition1 = Input.GetTouch(0).position;
+                    oldPosition2 = Input.GetTouch(1).position;
+                }
                 if (Input.GetTouch(0).phase == TouchPhase.Moved || Input.GetTouch(1).phase == TouchPhase.Moved)
                 {
                     // With zoom off this returns from Update, so nothing after it runs this frame.
@@ -145,14 +151,14 @@ public class TouchUtils : MonoBehaviour
                     //2.计算两点的距离，是否变长，判断是放大缩小
                     if (isEnlarge(oldPosition1, oldPosition2, tempPosition1, tempPosition2))
                     {
-                        if (distance >= minDistance)
+                        if (distance <= maxDistance)
                         {
                             distance += dis;
                         }
                     }
                     else
                     {
-                        if (distance <= maxDistance)
+                        if (distance >= minDistance)
                         {
                             distance -= dis;
                         }

@@ -50,6 +50,7 @@ public class ComponentTests : EngineTest
         Engine.Frame(0.1f);
         for (int i = 0; i < 100 && !component.IsOver; i++) Thread.Sleep(50);
         Assert.True(component.IsOver);
+        Assert.Same(component, component.Instance);
     }
 
     [Fact]

@@ -62,11 +62,11 @@ public class ResourceTests : EngineTest
     }
 
     [Fact]
-    public void WWWLoadAsynCompletesWithWhatTheBundleHoldsUnderThatName()
+    public void WWWLoadAsynCompletesWithTheAssetNamedAfterTheBundle()
     {
-        string path = Path.Combine(folder, "bundle");
+        string path = Path.Combine(folder, "greeting.unity3d");
         using (ZipArchive zip = new ZipArchive(File.Create(path), ZipArchiveMode.Create))
-        using (StreamWriter writer = new StreamWriter(zip.CreateEntry(path).Open()))
+        using (StreamWriter writer = new StreamWriter(zip.CreateEntry("greeting.txt").Open()))
         {
             writer.Write("bundled text");
         }

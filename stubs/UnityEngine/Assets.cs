@@ -164,10 +164,11 @@ namespace UnityEngine
         }
     }
 
-    public class WWW
+    public class WWW : IDisposable
     {
         readonly AsyncOperation download = new AsyncOperation();
         readonly string path;
+        AssetBundle bundle;
 
         public WWW(string url)
         {
@@ -184,9 +185,21 @@ namespace UnityEngine
             get { return download.progress; }
         }
 
+        /// <summary>
+        /// Read from the file on first use, then the same bundle each time.
+        /// </summary>
         public AssetBundle assetBundle
         {
-            get { return AssetBundle.LoadFromFile(path); }
+            get
+            {
+                if (bundle == null) bundle = AssetBundle.LoadFromFile(path);
+                return bundle;
+            }
+        }
+
+        public void Dispose()
+        {
+            bundle = null;
         }
     }
 
