@@ -50,7 +50,6 @@ namespace ILRuntime.Runtime.Generated {
     }
     internal partial class ETModel_IdGenerater_Binding {
         private static unsafe ILRuntime.Runtime.Stack.StackObject* GenerateInstanceId_0(ILRuntime.Runtime.Intepreter.ILIntepreter __intp, ILRuntime.Runtime.Stack.StackObject* __esp, System.Collections.Generic.IList<object> __mStack, ILRuntime.CLR.Method.CLRMethod __method, bool isNewObj) {
-            _ = __intp.AppDomain;
             ILRuntime.Runtime.Stack.StackObject* __ret = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 0);
             long result_of_this_method = ETModel.IdGenerater.GenerateInstanceId();
             __ret->ObjectType = ILRuntime.Runtime.Stack.ObjectTypes.Long;
