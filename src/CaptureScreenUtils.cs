@@ -23,15 +23,15 @@ public class CaptureScreenUtils : MonoBehaviour
     /// </summary>
     public Texture2D CaptureScreen(Rect rect)
     {
-        Texture2D _Text2D = new Texture2D((int)rect.width, (int)rect.height, TextureFormat.RGB24, false);
+        Texture2D texture = new Texture2D((int)rect.width, (int)rect.height, TextureFormat.RGB24, false);
         // ReadPixels copies from the active render target; Apply must follow before the pixels are
         // used.
-        _Text2D.ReadPixels(rect, 0, 0);
-        _Text2D.Apply();
-        byte[] byt = _Text2D.EncodeToPNG();
+        texture.ReadPixels(rect, 0, 0);
+        texture.Apply();
+        byte[] bytes = texture.EncodeToPNG();
         // Every capture overwrites the same ScreenShot.png.
-        File.WriteAllBytes(Application.streamingAssetsPath + "/ScreenShot.png", byt);
-        return _Text2D;
+        File.WriteAllBytes(Application.streamingAssetsPath + "/ScreenShot.png", bytes);
+        return texture;
     }
 
     public void CapruerScreen()

@@ -50,8 +50,7 @@ public partial class ResourcesManager : MonoBehaviour
             return null;
         }
         // The loaded prefab must carry a SpriteRenderer on its root object.
-        Sprite sprite = obj.GetComponent<SpriteRenderer>().sprite;
-        return sprite;
+        return obj.GetComponent<SpriteRenderer>().sprite;
     }
     /// <summary>
     /// 异步加载一个Resource下的文件
@@ -63,32 +62,32 @@ public partial class ResourcesManager : MonoBehaviour
     public void LoadAsyn<T>(string path, Action<float> progressAction, Action<T> completeAction) where T : Object
     {
         //开启协程，用于异步读取资源
-        ResourceRequest rr = Resources.LoadAsync(path);
+        ResourceRequest request = Resources.LoadAsync(path);
         // The request starts before the coroutine does, so loading goes on from this call and the
         // coroutine only polls it.
-        StartCoroutine(LoadResourceAsyn(rr, path, progressAction, completeAction));
+        StartCoroutine(LoadResourceAsyn(request, path, progressAction, completeAction));
     }
 
     /// <summary>
     /// 协程异步加载资源
     /// </summary>
     /// <typeparam name="T"></typeparam>
-    /// <param name="rr"></param>
+    /// <param name="request"></param>
     /// <param name="path"></param>
     /// <param name="progressAction"></param>
     /// <param name="completeAction"></param>
     /// <returns></returns>
-    IEnumerator LoadResourceAsyn<T>(ResourceRequest rr, string path, Action<float> progressAction, Action<T> completeAction) where T : UnityEngine.Object
+    IEnumerator LoadResourceAsyn<T>(ResourceRequest request, string path, Action<float> progressAction, Action<T> completeAction) where T : UnityEngine.Object
     {
         // 等待资源异步加载完返回
-        while (!rr.isDone)
+        while (!request.isDone)
         {
             //回调进度
             if (progressAction != null)
             {
                 // Progress is reported once per frame while the request is not done; the value at
                 // completion is not reported, only the asset.
-                progressAction(rr.progress);
+                progressAction(request.progress);
             }
             yield return null;
         }
@@ -97,7 +96,7 @@ public partial class ResourcesManager : MonoBehaviour
         {
             // If nothing was found at the path or the asset is not a T, "as T" gives null, so
             // completeAction must accept null.
-            completeAction(rr.asset as T);
+            completeAction(request.asset as T);
         }
     }
 

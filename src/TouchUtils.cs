@@ -6,7 +6,7 @@ public class TouchUtils : MonoBehaviour
     //模型对象
     public GameObject target;
     //缓存中间向量
-    private Vector3 tmp;
+    private Vector3 offset;
     //摄像机绕Y轴左右旋转的角度
     public float x;
     //摄像机绕X轴上下旋转的角度
@@ -185,11 +185,11 @@ public class TouchUtils : MonoBehaviour
     bool isEnlarge(Vector2 oP1, Vector2 oP2, Vector2 nP1, Vector2 nP2)
     {
         //函数传入上一次触摸两点的位置，与本次触摸两点的位置计算出用户的手势
-        float leng1 = Mathf.Sqrt((oP1.x - oP2.x) * (oP1.x - oP2.x) + (oP1.y - oP2.y) * (oP1.y - oP2.y));
-        float leng2 = Mathf.Sqrt((nP1.x - nP2.x) * (nP1.x - nP2.x) + (nP1.y - nP2.y) * (nP1.y - nP2.y));
+        float oldLength = Mathf.Sqrt((oP1.x - oP2.x) * (oP1.x - oP2.x) + (oP1.y - oP2.y) * (oP1.y - oP2.y));
+        float newLength = Mathf.Sqrt((nP1.x - nP2.x) * (nP1.x - nP2.x) + (nP1.y - nP2.y) * (nP1.y - nP2.y));
         // Equal spread counts as shrinking. E.g. (0,0)-(3,4) is 5 apart and (0,0)-(6,8) is 10, so
         // this returns true.
-        if (leng1 < leng2)
+        if (oldLength < newLength)
         {
             return true;
         }
@@ -207,8 +207,8 @@ public class TouchUtils : MonoBehaviour
             Quaternion rotation = Quaternion.Euler(y, x, 0);
             // The camera sits distance units along -Z, rotated, from the target position;
             // distance 5 gives (0,0,-5) before rotation.
-            tmp.Set(0, 0, -1 * distance);
-            Vector3 position = rotation * tmp + target.transform.position;
+            offset.Set(0, 0, -1 * distance);
+            Vector3 position = rotation * offset + target.transform.position;
             transform.rotation = rotation;
             transform.position = position;
             isRota = false;

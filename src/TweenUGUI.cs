@@ -15,7 +15,7 @@ public class TweenUGUI : MonoBehaviour
     public Vector3 StartPoint;
     public Vector3 EndPoint;
     Vector3 moveLength;//宽高
-    float value_X;
+    float progress;
     public float TimeClamp;
     Quaternion targetQuaternion = Quaternion.identity;//目标四元数
     // Use this for initialization
@@ -61,7 +61,7 @@ public class TweenUGUI : MonoBehaviour
         moveLength = EndPoint - StartPoint;
         // Resetting the progress makes Play always restart from StartPoint, even in the middle of
         // a reverse.
-        value_X = 0;
+        progress = 0;
         StartCoroutine(StartToEnd());
     }
 
@@ -70,7 +70,7 @@ public class TweenUGUI : MonoBehaviour
     /// </summary>
     public void PlayReverse()
     {
-        // value_X is kept, so a reverse started mid-way continues from the current point.
+        // progress is kept, so a reverse started mid-way continues from the current point.
         StopAllCoroutines();
         StartCoroutine(EndToStart());
     }
@@ -81,57 +81,57 @@ public class TweenUGUI : MonoBehaviour
     IEnumerator StartToEnd()
     {
         float startTime = Time.time;
-        float timer = 0;
-        if (value_X != 0)
+        float weight = 0;
+        if (progress != 0)
         {
-            startTime = Time.time - value_X * TimeClamp;
+            startTime = Time.time - progress * TimeClamp;
         }
-        while (value_X < 1)//只要不等于某值，就一直执行，实质是持续循环
+        while (progress < 1)//只要不等于某值，就一直执行，实质是持续循环
         {
             // TimeClamp is the duration in seconds and must be non-zero. The last frame can go
             // past 1, so the curve is evaluated beyond 1 once.
-            value_X = (Time.time - startTime) / TimeClamp;
+            progress = (Time.time - startTime) / TimeClamp;
             // The curve maps the time fraction to a blend weight; curve values above 1 or below 0
             // overshoot the endpoints.
-            timer = curveTest.Evaluate(value_X);
+            weight = curveTest.Evaluate(progress);
             if (tweenKind == Tweenkind.Transform)
             {
-                transform.position = StartPoint + moveLength * timer;
+                transform.position = StartPoint + moveLength * weight;
             }
             else if (tweenKind == Tweenkind.RectTransform)
             {
-                rectTransform.anchoredPosition = StartPoint + moveLength * timer;
+                rectTransform.anchoredPosition = StartPoint + moveLength * weight;
             }
             else if (tweenKind == Tweenkind.LocalScale)
             {
-                transform.localScale = StartPoint + moveLength * timer;
+                transform.localScale = StartPoint + moveLength * weight;
             }
             else if (tweenKind == Tweenkind.LocalPostion)
             {
-                transform.localPosition = StartPoint + moveLength * timer;
+                transform.localPosition = StartPoint + moveLength * weight;
             }
             else if (tweenKind == Tweenkind.Rotation)
             {
                 // Euler components are blended one by one, so going from 0 to 350 turns the long
                 // way through 175 rather than 10 degrees back.
-                float x = StartPoint.x + moveLength.x * timer;
-                float y = StartPoint.y + moveLength.y * timer;
-                float z = StartPoint.z + moveLength.z * timer;
+                float x = StartPoint.x + moveLength.x * weight;
+                float y = StartPoint.y + moveLength.y * weight;
+                float z = StartPoint.z + moveLength.z * weight;
                 targetQuaternion.eulerAngles = new Vector3(x, y, z);
                 transform.rotation = targetQuaternion;
             }
             else if (tweenKind == Tweenkind.LocalRotation)
             {
-                float x = StartPoint.x + moveLength.x * timer;
-                float y = StartPoint.y + moveLength.y * timer;
-                float z = StartPoint.z + moveLength.z * timer;
+                float x = StartPoint.x + moveLength.x * weight;
+                float y = StartPoint.y + moveLength.y * weight;
+                float z = StartPoint.z + moveLength.z * weight;
                 targetQuaternion.eulerAngles = new Vector3(x, y, z);
                 transform.localRotation = targetQuaternion;
             }
             yield return 0;
         }
         // Snaps to exactly 1 so a following reverse starts without back-dating.
-        value_X = 1;
+        progress = 1;
         // The start event fires when the forward run finishes, and the end event fires when the
         // reverse run finishes.
         if (tickStartEvent != null)
@@ -146,52 +146,52 @@ public class TweenUGUI : MonoBehaviour
     IEnumerator EndToStart()
     {
         float startTime = Time.time;
-        float timer = 0;
-        if (value_X != 1)
+        float weight = 0;
+        if (progress != 1)
         {
-            // Back-dates the start so the reverse resumes at value_X: 0.75 with TimeClamp 2 gives
+            // Back-dates the start so the reverse resumes at progress: 0.75 with TimeClamp 2 gives
             // 0.5 s elapsed, and 1 - 0.5/2 = 0.75.
-            startTime = Time.time - (1 - value_X) * TimeClamp;
+            startTime = Time.time - (1 - progress) * TimeClamp;
         }
-        while (value_X > 0)//只要不等于某值，就一直执行，实质是持续循环
+        while (progress > 0)//只要不等于某值，就一直执行，实质是持续循环
         {
-            value_X = 1 - (Time.time - startTime) / TimeClamp;
-            timer = curveTest.Evaluate(value_X);
+            progress = 1 - (Time.time - startTime) / TimeClamp;
+            weight = curveTest.Evaluate(progress);
             if (tweenKind == Tweenkind.Transform)
             {
-                transform.position = StartPoint + moveLength * timer;
+                transform.position = StartPoint + moveLength * weight;
             }
             else if (tweenKind == Tweenkind.RectTransform)
             {
-                rectTransform.anchoredPosition = StartPoint + moveLength * timer;
+                rectTransform.anchoredPosition = StartPoint + moveLength * weight;
             }
             else if (tweenKind == Tweenkind.LocalScale)
             {
-                transform.localScale = StartPoint + moveLength * timer;
+                transform.localScale = StartPoint + moveLength * weight;
             }
             else if (tweenKind == Tweenkind.LocalPostion)
             {
-                transform.localPosition = StartPoint + moveLength * timer;
+                transform.localPosition = StartPoint + moveLength * weight;
             }
             else if (tweenKind == Tweenkind.Rotation)
             {
-                float x = StartPoint.x + moveLength.x * timer;
-                float y = StartPoint.y + moveLength.y * timer;
-                float z = StartPoint.z + moveLength.z * timer;
+                float x = StartPoint.x + moveLength.x * weight;
+                float y = StartPoint.y + moveLength.y * weight;
+                float z = StartPoint.z + moveLength.z * weight;
                 targetQuaternion.eulerAngles = new Vector3(x, y, z);
                 transform.rotation = targetQuaternion;
             }
             else if (tweenKind == Tweenkind.LocalRotation)
             {
-                float x = StartPoint.x + moveLength.x * timer;
-                float y = StartPoint.y + moveLength.y * timer;
-                float z = StartPoint.z + moveLength.z * timer;
+                float x = StartPoint.x + moveLength.x * weight;
+                float y = StartPoint.y + moveLength.y * weight;
+                float z = StartPoint.z + moveLength.z * weight;
                 targetQuaternion.eulerAngles = new Vector3(x, y, z);
                 transform.localRotation = targetQuaternion;
             }
             yield return 0;
         }
-        value_X = 0;
+        progress = 0;
         if (tickEndEvent != null)
         {
             tickEndEvent();
